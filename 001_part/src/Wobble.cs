@@ -4,6 +4,8 @@ using System;
 public partial class Wobble : UnityEngine.MonoBehaviour
 {
 public bool Up = true;
+public UnityEngine.Vector2 ObjectPosition;
+public UnityEngine.Vector2 TargetPosition;
     // Use this for initialization
     public virtual void Start () {
         ObjectPosition.x = this.transform.position.x;
