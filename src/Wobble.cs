@@ -20,9 +20,8 @@ public UnityEngine.Vector2 TargetPosition;
         // It moves one unit per frame with no time scaling, so the speed depends on frame rate.
         if (Up){
             if (this.transform.position.y < TargetPosition.y){
-                float raisedY = this.transform.position.y + 1;
                 UnityEngine.Vector3 raisedPosition = this.transform.position;
-                raisedPosition.y = raisedY;
+                raisedPosition.y += 1;
                 this.transform.position = raisedPosition;
             }
             else{
@@ -33,17 +32,13 @@ public UnityEngine.Vector2 TargetPosition;
              // Because this uses >=, the object sinks one unit below its start before turning:
              // starting at y=0 it rises to 15, then falls to -1.
              if (this.transform.position.y >= ObjectPosition.y){
-                float loweredY = this.transform.position.y - 1;
                 UnityEngine.Vector3 loweredPosition = this.transform.position;
-                loweredPosition.y = loweredY;
+                loweredPosition.y -= 1;
                 this.transform.position = loweredPosition;
             }
             else{
                 Up = true;
             }
         }
-    }
-    
-    public virtual void Main () {
     }
 }
