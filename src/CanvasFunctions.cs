@@ -31,7 +31,7 @@ public class CanvasFunctions : MonoBehaviour {
 		// Without a signed-in user, this only plays the click sound.
 		if(Social.localUser.authenticated == true)
 		{
-			((GooglePlayGames.PlayGamesPlatform) Social.Active).ShowLeaderboardUI("YOUR_LEADERBOARD_ID");
+			((GooglePlayGames.PlayGamesPlatform) Social.Active).ShowLeaderboardUI(GPG.leaderboard_leaderboard);
 		}
 	}
 	public void QuitToMain ()
