@@ -1,4 +1,4 @@
-// One test a job of ../shared/design.md (J1 to J8), each driving the scripts as the example does,
+// One test a job, each driving the scripts as the example does,
 // with the branches the job rests on. One class, since the engine stand-in's state is static.
 using System;
 using System.Collections.Generic;
